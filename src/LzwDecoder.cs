@@ -18,6 +18,33 @@ public static partial class LzwDecoder {
         }
         return value;
     }
+    /// <summary>
+    /// Returns the next code at the width that GetRemainingCapacity gives for NextCode; codes are
+    /// packed least significant bit first. Position counts the bytes read since DecodeStream set it
+    /// to 0, and before the first of them the spare bits of an earlier input are dropped, so each
+    /// decode starts clean, even after an illegal code. At the end of the input it returns 32767.
+    /// </summary>
+    internal static int ReadCode() {
+        int bits;
+        GetRemainingCapacity(NextCode, out bits);
+        if (Position == 0) {
+            SpareValue = 0;
+            SpareCounter = 0;
+        }
+        while (SpareCounter < bits) {
+            int value = ReadInputByte();
+            if (value == global::Dc.__Global._eof) {
+                return value;
+            }
+            SpareValue |= (uint) value << SpareCounter;
+            SpareCounter += 8;
+            Position++;
+        }
+        int code = (int) (SpareValue & ((1U << bits) - 1U));
+        SpareValue >>= bits;
+        SpareCounter -= bits;
+        return code;
+    }
     internal static void WriteOutputByte(byte value) {
         OutputStream.WriteByte(value);
     }
