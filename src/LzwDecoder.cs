@@ -20,17 +20,12 @@ public static partial class LzwDecoder {
     }
     /// <summary>
     /// Returns the next code at the width that GetRemainingCapacity gives for NextCode; codes are
-    /// packed least significant bit first. Position counts the bytes read since DecodeStream set it
-    /// to 0, and before the first of them the spare bits of an earlier input are dropped, so each
-    /// decode starts clean, even after an illegal code. At the end of the input it returns 32767.
+    /// packed least significant bit first, and Position counts the bytes read. At the end of the
+    /// input it returns 32767.
     /// </summary>
     internal static int ReadCode() {
         int bits;
         GetRemainingCapacity(NextCode, out bits);
-        if (Position == 0) {
-            SpareValue = 0;
-            SpareCounter = 0;
-        }
         while (SpareCounter < bits) {
             int value = ReadInputByte();
             if (value == global::Dc.__Global._eof) {
@@ -89,9 +84,12 @@ public static partial class LzwDecoder {
         return first;
     }
     internal static void DecodeStream() {
-        // Reset on each call so a second decode starts from an empty table.
+        // Reset on each call so a second decode starts from an empty table and no spare bits, even
+        // after an illegal code.
         Position = 0;
         NextCode = 256;
+        SpareValue = 0;
+        SpareCounter = 0;
         while (true) {
             int code = ReadCode();
             if (code == 32767) {
