@@ -22,8 +22,16 @@ public class Launcher {
         }
         return result;
     }
+    /// <summary>
+    /// The embedded libraries loaded so far, by simple name, so that a repeated request gets the same
+    /// assembly instead of a fresh copy.
+    /// </summary>
+    internal static readonly global::System.Collections.Generic.Dictionary<string, global::System.Reflection.Assembly> LoadedAssemblies = new global::System.Collections.Generic.Dictionary<string, global::System.Reflection.Assembly>();
     internal static global::System.Reflection.Assembly LoadEmbeddedAssembly(string name) {
         global::System.Reflection.Assembly assembly = null;
+        if (global::Launcher.LoadedAssemblies.TryGetValue(name, out assembly)) {
+            return assembly;
+        }
         byte[] data = global::Launcher.LoadDecompressedResource(name, false);
         // A null result from the resolve handler lets the runtime report the load failure itself.
         if (data == null) {
@@ -31,6 +39,7 @@ public class Launcher {
         }
         try {
             assembly = global::System.Reflection.Assembly.Load(data);
+            global::Launcher.LoadedAssemblies[name] = assembly;
         } catch (global::System.Exception) {
         }
         return assembly;

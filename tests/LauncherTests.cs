@@ -62,6 +62,8 @@ public class LauncherTests {
         global::System.Reflection.Assembly main = Resolve("Main, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null");
         global::Xunit.Assert.Equal("Main", main.GetName().Name);
         global::Xunit.Assert.NotNull(main.GetType("MainFrmBase.TMainFormBase"));
+        // A second request for the same library gets the same assembly, not a fresh copy.
+        global::Xunit.Assert.Same(main, Resolve("Main"));
         global::Xunit.Assert.Null(Resolve("Main.resources, Version=0.0.0.0, Culture=en"));
         global::Xunit.Assert.Null(Resolve("Unlisted"));
         global::Xunit.Assert.Null(Resolve("Common"));
