@@ -14,7 +14,7 @@ public static partial class LzwDecoder {
         int value = InputStream.ReadByte();
         // End of input becomes 32767, the same value DecodeStream treats as the end marker.
         if (value < 0) {
-            value = 32767;
+            value = global::Dc.__Global._eof;
         }
         return value;
     }
@@ -75,10 +75,9 @@ public static partial class LzwDecoder {
         int first;
         if (code < 256) {
             first = code;
-            byte value = (byte) code;
-            WriteOutputByte(value);
+            WriteOutputByte((byte) code);
         } else {
-            first = EmitCode((int) PrefixCodes[code - 256]);
+            first = EmitCode(PrefixCodes[code - 256]);
             WriteOutputByte(SuffixChars[code - 256]);
         }
         return first;
@@ -92,7 +91,7 @@ public static partial class LzwDecoder {
         SpareCounter = 0;
         while (true) {
             int code = ReadCode();
-            if (code == 32767) {
+            if (code == global::Dc.__Global._eof) {
                 return;
             }
             int previous;
@@ -101,7 +100,7 @@ public static partial class LzwDecoder {
                 previous = code;
                 NextCode++;
                 code = ReadCode();
-                if (code == 32767) {
+                if (code == global::Dc.__Global._eof) {
                     return;
                 }
                 if (code < NextCode - 1) {
@@ -117,7 +116,7 @@ public static partial class LzwDecoder {
                 }
                 // The table clears before NextCode reaches 4096. The highest index written is 4094
                 // - 256 = 3838, inside the 3840-entry arrays.
-                if (NextCode >= 4095) {
+                if (NextCode >= global::Dc.__Global.size) {
                     NextCode = 256;
                     break;
                 }
