@@ -10,7 +10,7 @@ public class Launcher {
             byte[] data = manager.GetObject(name) as byte[];
             if (data != null) {
                 for (int index = 0; index < data.Length; index++) {
-                    data[index] = (byte) ((uint) data[index] ^ 175U);
+                    data[index] = (byte) (data[index] ^ global::DMainFrm.__Global.seed);
                 }
             }
             global::System.IO.MemoryStream input = new global::System.IO.MemoryStream(data);
