@@ -5,11 +5,10 @@ namespace SplashFrm_Namespace {
         /// Lays out a 192×151 centered splash, without control box or taskbar entry.
         /// </summary>
         internal void InitializeComponent() {
-            SplashFrm form = this;
             global::System.Resources.ResourceManager resources = new global::System.Resources.ResourceManager(typeof(SplashFrm));
             PictureBox1 = new global::System.Windows.Forms.PictureBox();
             ((global::System.ComponentModel.ISupportInitialize) PictureBox1).BeginInit();
-            form.SuspendLayout();
+            SuspendLayout();
             PictureBox1.Image = resources.GetObject("PictureBox1.Image") as global::System.Drawing.Image;
             PictureBox1.Location = new global::System.Drawing.Point(60, 55);
             PictureBox1.Name = "PictureBox1";
@@ -17,22 +16,21 @@ namespace SplashFrm_Namespace {
             PictureBox1.SizeMode = global::System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             PictureBox1.TabIndex = 0;
             PictureBox1.TabStop = false;
-            form.ClientSize = new global::System.Drawing.Size(192, 151);
-            form.ControlBox = false;
-            form.Controls.Add(PictureBox1);
-            form.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
-            form.Name = "SplashFrm";
-            form.ShowInTaskbar = false;
-            form.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
+            ClientSize = new global::System.Drawing.Size(192, 151);
+            ControlBox = false;
+            Controls.Add(PictureBox1);
+            FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
+            Name = "SplashFrm";
+            ShowInTaskbar = false;
+            StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
             Load += new global::System.EventHandler(AboutFrm_Load);
             ((global::System.ComponentModel.ISupportInitialize) PictureBox1).EndInit();
-            form.ResumeLayout(false);
+            ResumeLayout(false);
         }
         protected internal virtual void AboutFrm_Load(object sender, global::System.EventArgs e) {
         }
         public SplashFrm() {
-            SplashFrm form = this;
-            form.InitializeComponent();
+            InitializeComponent();
         }
     }
 }
