@@ -23,11 +23,11 @@ namespace SplashFrm_Namespace {
             Name = "SplashFrm";
             ShowInTaskbar = false;
             StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
-            Load += new global::System.EventHandler(AboutFrm_Load);
+            Load += new global::System.EventHandler(SplashFrm_Load);
             ((global::System.ComponentModel.ISupportInitialize) PictureBox1).EndInit();
             ResumeLayout(false);
         }
-        protected internal virtual void AboutFrm_Load(object sender, global::System.EventArgs e) {
+        protected internal virtual void SplashFrm_Load(object sender, global::System.EventArgs e) {
         }
         public SplashFrm() {
             InitializeComponent();
